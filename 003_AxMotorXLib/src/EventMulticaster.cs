@@ -81,6 +81,201 @@ namespace AxMotorXLib {
 
 
 
+	public  class _DMotorXEvents_EventFocusRequestEvent 
+	{
+				
+#region   event parameters	
+
+	public int   a_n1 ;
+	public int   a_n2 ;
+	public int   a_n3 ;
+
+	 public _DMotorXEvents_EventFocusRequestEvent(			int _a_n1,			int _a_n2,			int _a_n3
+	){
+		a_n1 = _a_n1 ;
+		a_n2 = _a_n2 ;
+		a_n3 = _a_n3 ;
+	} 
+			
+#endregion
+	
+	
+	}				
+	
+
+
+	public  class _DMotorXEvents_EventPocketVarChangedEvent 
+	{
+				
+#region   event parameters	
+
+	public string   a_sPockNam ;
+	public string   a_sVarNam ;
+	public string   a_sVarTyp ;
+	public string   a_sVal ;
+
+	 public _DMotorXEvents_EventPocketVarChangedEvent(			string _a_sPockNam,			string _a_sVarNam,			string _a_sVarTyp,			string _a_sVal
+	){
+		a_sPockNam = _a_sPockNam ;
+		a_sVarNam = _a_sVarNam ;
+		a_sVarTyp = _a_sVarTyp ;
+		a_sVal = _a_sVal ;
+	} 
+			
+#endregion
+	
+	
+	}				
+	
+
+
+	public  class _DMotorXEvents_EventErrorInfoEvent 
+	{
+				
+#region   event parameters	
+
+	public string   a_sErrMsg ;
+	public string   a_sXMLPath ;
+	public string   a_sSource ;
+	public string   a_sLine ;
+	public string   a_s5 ;
+	public string   a_s6 ;
+	public string   a_s7 ;
+	public string   a_s8 ;
+
+	 public _DMotorXEvents_EventErrorInfoEvent(			string _a_sErrMsg,			string _a_sXMLPath,			string _a_sSource,			string _a_sLine,			string _a_s5,			string _a_s6,			string _a_s7,			string _a_s8
+	){
+		a_sErrMsg = _a_sErrMsg ;
+		a_sXMLPath = _a_sXMLPath ;
+		a_sSource = _a_sSource ;
+		a_sLine = _a_sLine ;
+		a_s5 = _a_s5 ;
+		a_s6 = _a_s6 ;
+		a_s7 = _a_s7 ;
+		a_s8 = _a_s8 ;
+	} 
+			
+#endregion
+	
+	
+	}				
+	
+
+
+	public  class _DMotorXEvents_EventGetFromSourceEvent 
+	{
+				
+#region   event parameters	
+
+	public string   a_s1 ;
+	public string   a_s2 ;
+	public string   a_s3 ;
+	public string   a_s4 ;
+
+	 public _DMotorXEvents_EventGetFromSourceEvent(			string _a_s1,			string _a_s2,			string _a_s3,			string _a_s4
+	){
+		a_s1 = _a_s1 ;
+		a_s2 = _a_s2 ;
+		a_s3 = _a_s3 ;
+		a_s4 = _a_s4 ;
+	} 
+			
+#endregion
+	
+	
+	}				
+	
+
+
+	public  class _DMotorXEvents_EventSetSourceEvent 
+	{
+				
+#region   event parameters	
+
+	public string   a_s1 ;
+	public string   a_s2 ;
+	public string   a_s3 ;
+	public string   a_s4 ;
+	public string   a_s5 ;
+	public string   a_s6 ;
+	public string   a_s7 ;
+	public string   a_s8 ;
+
+	 public _DMotorXEvents_EventSetSourceEvent(			string _a_s1,			string _a_s2,			string _a_s3,			string _a_s4,			string _a_s5,			string _a_s6,			string _a_s7,			string _a_s8
+	){
+		a_s1 = _a_s1 ;
+		a_s2 = _a_s2 ;
+		a_s3 = _a_s3 ;
+		a_s4 = _a_s4 ;
+		a_s5 = _a_s5 ;
+		a_s6 = _a_s6 ;
+		a_s7 = _a_s7 ;
+		a_s8 = _a_s8 ;
+	} 
+			
+#endregion
+	
+	
+	}				
+	
+
+
+	public  class _DMotorXEvents_EventImportEvent 
+	{
+				
+#region   event parameters	
+
+	public string   a_s1 ;
+	public string   a_s2 ;
+	public string   a_s3 ;
+	public string   a_s4 ;
+	public string   a_s5 ;
+	public string   a_s6 ;
+	public string   a_s7 ;
+	public string   a_s8 ;
+	public string   a_s9 ;
+	public string   a_s10 ;
+
+	 public _DMotorXEvents_EventImportEvent(			string _a_s1,			string _a_s2,			string _a_s3,			string _a_s4,			string _a_s5,			string _a_s6,			string _a_s7,			string _a_s8,			string _a_s9,			string _a_s10
+	){
+		a_s1 = _a_s1 ;
+		a_s2 = _a_s2 ;
+		a_s3 = _a_s3 ;
+		a_s4 = _a_s4 ;
+		a_s5 = _a_s5 ;
+		a_s6 = _a_s6 ;
+		a_s7 = _a_s7 ;
+		a_s8 = _a_s8 ;
+		a_s9 = _a_s9 ;
+		a_s10 = _a_s10 ;
+	} 
+			
+#endregion
+	
+	
+	}				
+	
+
+
+	public  class _DMotorXEvents_EventDBImportPfronMCPOEvent 
+	{
+				
+#region   event parameters	
+
+	public string   a_pStr ;
+
+	 public _DMotorXEvents_EventDBImportPfronMCPOEvent(			string _a_pStr
+	){
+		a_pStr = _a_pStr ;
+	} 
+			
+#endregion
+	
+	
+	}				
+	
+
+
 	/// <summary>
 	/// Argument object for EventDBImportSumPfronMOBO. Its field is public and writable, but this
 	/// multicaster never reads it back after raising.

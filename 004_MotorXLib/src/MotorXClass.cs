@@ -224,5 +224,19 @@ namespace MotorXLib {
 
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(50)]
 		public virtual extern bool IsExportModified();
+
+		public virtual extern event _DMotorXEvents_EventFocusRequestEventHandler EventFocusRequest;
+		public virtual extern event _DMotorXEvents_EventPocketVarChangedEventHandler EventPocketVarChanged;
+		public virtual extern event _DMotorXEvents_EventErrorInfoEventHandler EventErrorInfo;
+		public virtual extern event _DMotorXEvents_EventGetFromSourceEventHandler EventGetFromSource;
+		public virtual extern event _DMotorXEvents_EventLockSourceEventHandler EventLockSource;
+		public virtual extern event _DMotorXEvents_EventSetSourceEventHandler EventSetSource;
+		public virtual extern event _DMotorXEvents_EventImportEventHandler EventImport;
+		public virtual extern event _DMotorXEvents_EventDBImportPfronMCPOEventHandler EventDBImportPfronMCPO;
+		public virtual extern event _DMotorXEvents_EventDBImportSumPfronMOBOEventHandler EventDBImportSumPfronMOBO;
+		public virtual extern event _DMotorXEvents_EventGetExVarEventHandler EventGetExVar;
+		public virtual extern event _DMotorXEvents_EventDBImportVAT7MCPOEventHandler EventDBImportVAT7MCPO;
+		public virtual extern event _DMotorXEvents_EventDBImportSumVAT7MOPOEventHandler EventDBImportSumVAT7MOPO;
+		public virtual extern event _DMotorXEvents_EventCyrorexEventHandler EventCyrorex;
 	}
 }

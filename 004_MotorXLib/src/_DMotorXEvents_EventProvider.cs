@@ -810,6 +810,20 @@ namespace MotorXLib
             }
         }
 
+        event _DMotorXEvents_EventFocusRequestEventHandler _DMotorXEvents_Event.EventFocusRequest { add { add_EventFocusRequest(value); } remove { remove_EventFocusRequest(value); } }
+        event _DMotorXEvents_EventPocketVarChangedEventHandler _DMotorXEvents_Event.EventPocketVarChanged { add { add_EventPocketVarChanged(value); } remove { remove_EventPocketVarChanged(value); } }
+        event _DMotorXEvents_EventErrorInfoEventHandler _DMotorXEvents_Event.EventErrorInfo { add { add_EventErrorInfo(value); } remove { remove_EventErrorInfo(value); } }
+        event _DMotorXEvents_EventGetFromSourceEventHandler _DMotorXEvents_Event.EventGetFromSource { add { add_EventGetFromSource(value); } remove { remove_EventGetFromSource(value); } }
+        event _DMotorXEvents_EventLockSourceEventHandler _DMotorXEvents_Event.EventLockSource { add { add_EventLockSource(value); } remove { remove_EventLockSource(value); } }
+        event _DMotorXEvents_EventSetSourceEventHandler _DMotorXEvents_Event.EventSetSource { add { add_EventSetSource(value); } remove { remove_EventSetSource(value); } }
+        event _DMotorXEvents_EventImportEventHandler _DMotorXEvents_Event.EventImport { add { add_EventImport(value); } remove { remove_EventImport(value); } }
+        event _DMotorXEvents_EventDBImportPfronMCPOEventHandler _DMotorXEvents_Event.EventDBImportPfronMCPO { add { add_EventDBImportPfronMCPO(value); } remove { remove_EventDBImportPfronMCPO(value); } }
+        event _DMotorXEvents_EventDBImportSumPfronMOBOEventHandler _DMotorXEvents_Event.EventDBImportSumPfronMOBO { add { add_EventDBImportSumPfronMOBO(value); } remove { remove_EventDBImportSumPfronMOBO(value); } }
+        event _DMotorXEvents_EventGetExVarEventHandler _DMotorXEvents_Event.EventGetExVar { add { add_EventGetExVar(value); } remove { remove_EventGetExVar(value); } }
+        event _DMotorXEvents_EventDBImportVAT7MCPOEventHandler _DMotorXEvents_Event.EventDBImportVAT7MCPO { add { add_EventDBImportVAT7MCPO(value); } remove { remove_EventDBImportVAT7MCPO(value); } }
+        event _DMotorXEvents_EventDBImportSumVAT7MOPOEventHandler _DMotorXEvents_Event.EventDBImportSumVAT7MOPO { add { add_EventDBImportSumVAT7MOPO(value); } remove { remove_EventDBImportSumVAT7MOPO(value); } }
+        event _DMotorXEvents_EventCyrorexEventHandler _DMotorXEvents_Event.EventCyrorex { add { add_EventCyrorex(value); } remove { remove_EventCyrorex(value); } }
+
         /// <summary>
         /// The container must implement UCOMIConnectionPointContainer, or the cast throws here.
         /// Nothing is advised until a handler is added.
