@@ -2,6 +2,7 @@ using System;
 using System.Data.SqlClient;
 using System.IO;
 using System.Reflection;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using DBAccess;
 using Microsoft.Win32;
@@ -54,6 +55,15 @@ namespace Tests
 				conn.Open();
 				Assert.Equal("1", Convert.ToString(new SqlCommand("SELECT 1", conn).ExecuteScalar()));
 			}
+
+			// A server that stays stopped after the start request: StartServer gives up after startTimeout seconds.
+			Configure("nohost.invalid,14331", "dbaccess");
+			FieldInfo timeout = typeof(Wspolne).GetField("startTimeout", BindingFlags.NonPublic | BindingFlags.Static);
+			timeout.SetValue(null, 1);
+			Task<bool> start = Task.Run(() => Wspolne.StartServer());
+			Assert.True(start.Wait(30000));
+			Assert.True(start.Result);
+			timeout.SetValue(null, 60);
 		}
 
 		[Fact]
@@ -132,6 +142,9 @@ namespace Tests
 			Assert.Null(Wspolne.GetServerName());
 			Assert.False(Wspolne.StartServer());
 			Assert.Null(Wspolne.GetConnection());
+			Wspolne.SetParams(Key + @"\Missing", "baza", true, false);
+			Assert.Null(Wspolne.GetConnectionString());
+			Assert.Null(Wspolne.GetServerName());
 
 			Configure(@"SRV\SQL", "baza");
 			Assert.Equal(@"packet size=4096;data source=SRV\SQL;persist security info=False;initial catalog=baza;", Wspolne.GetConnectionString());

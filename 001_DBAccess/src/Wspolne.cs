@@ -99,6 +99,11 @@ namespace DBAccess
         public static bool log2File = true;
 
         /// <summary>
+        /// Seconds StartServer waits for a started server to report Running.
+        /// </summary>
+        private static int startTimeout = 60;
+
+        /// <summary>
         /// Call before any other member; keyName and dataBaseName stay null until this runs.
         /// </summary>
         public static void SetParams(string regKey, string dbName, bool readDatas, bool showReg)
@@ -201,10 +206,10 @@ namespace DBAccess
         {
             if (regConnString == null)
             {
-                RegistryKey registryKey = Registry.LocalMachine.OpenSubKey(keyName, false);
-                regConnString = (string)registryKey.GetValue("dbname");
+                using (RegistryKey registryKey = Registry.LocalMachine.OpenSubKey(keyName, false))
+                    regConnString = registryKey == null ? null : (string)registryKey.GetValue("dbname");
 
-                // A missing value is not cached, so the next call reads the registry again.
+                // A missing key or value is not cached, so the next call reads the registry again.
                 if (regConnString == null)
                     return null;
             }
@@ -222,8 +227,8 @@ namespace DBAccess
         public static string GetServerName()
         {
             // Reads the registry on every call, unlike GetConnectionString.
-            RegistryKey registryKey = Registry.LocalMachine.OpenSubKey(keyName, false);
-            return (string)registryKey.GetValue("dbname");
+            using (RegistryKey registryKey = Registry.LocalMachine.OpenSubKey(keyName, false))
+                return registryKey == null ? null : (string)registryKey.GetValue("dbname");
         }
 
         /// <summary>
@@ -252,13 +257,13 @@ namespace DBAccess
                 connbox.progressBarPostep.Value = 30;
 
                 // Only a service that is not running is started; the loop below polls once a
-                // second until it reports Running.
+                // second until it reports Running or startTimeout seconds have passed.
                 if (tSqlServer.Status != SQLDMO.SQLDMO_SVCSTATUS_TYPE.SQLDMOSvc_Running)
                 {
                     connbox.progressBarPostep.Value = 30;
                     tSqlServer.Start(false, regConnString, null, null);
                     connbox.progressBarPostep.Value = 40;
-                    while (tSqlServer.Status != SQLDMO.SQLDMO_SVCSTATUS_TYPE.SQLDMOSvc_Running)
+                    for (int i = 0; i < startTimeout && tSqlServer.Status != SQLDMO.SQLDMO_SVCSTATUS_TYPE.SQLDMOSvc_Running; i++)
                     {
                         System.Threading.Thread.Sleep(1000);
                     }
@@ -297,7 +302,10 @@ namespace DBAccess
                 string strConn;
                 if (defaultUser != null && defaultUser.Length > 0)
                 {
-                    strConn = ";user id=" + defaultUser + ";pwd=" + defaultPwd + ";";
+                    SqlConnectionStringBuilder csb = new SqlConnectionStringBuilder();
+                    csb.UserID = defaultUser;
+                    csb.Password = defaultPwd;
+                    strConn = csb.ConnectionString + ";";
                     llogin = defaultUser;
                     lpwd = defaultPwd;
                 }
@@ -364,12 +372,14 @@ namespace DBAccess
                 }
                 connbox.progressBarPostep.Value = connbox.progressBarPostep.Maximum;
                 connbox.Hide();
+                connbox.Dispose();
 
                 // On failure with default credentials, other than error 17, they are dropped so
                 // the next pass shows the login dialog. Otherwise the user picks Retry or Cancel.
                 // Error 17 gets the cannot-reach-server message.
                 if (sqlConn.State != System.Data.ConnectionState.Open)
                 {
+                    sqlConn.Dispose();
                     if (defaultUser != null && defaultUser.Length > 0 && err != 17)
                     {
                         defaultUser = "";
