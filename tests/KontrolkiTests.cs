@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using Kontrolki;
 using Xunit;
@@ -39,6 +40,13 @@ namespace Tests
 			DateCtrl date = new DateCtrl();
 			using (Fresh.Show(date))
 			{
+				// The label follows the date it was built with, and a day the user picks.
+				date.ReadOnly = true;
+				string monthYear = "-" + date.Controls["cbMonth"].Text + "-" + date.Year;
+				Assert.Equal(DateTime.Now.Day + monthYear, Shown(date, "lbDate"));
+				((ComboBox)date.Controls["cbDay"]).SelectedIndex = 4;
+				Assert.Equal("5" + monthYear, Shown(date, "lbDate"));
+				date.ReadOnly = false;
 				date.Date = "31-3-1990";
 				Assert.Equal("31-3-1990", date.Date);
 				date.Month = 4;

@@ -37,6 +37,8 @@ namespace Kontrolki
 			// through SetProperDays.
 			cbMonth.SelectedIndex = datt.Month - 1;
 			cbDay.SelectedIndex = datt.Day - 1;
+			// Fits the day list to the month and fills the read-only label.
+			SetProperDays();
 		}
 
 		/// <summary> 
@@ -74,7 +76,7 @@ namespace Kontrolki
 			this.cbDay.Name = "cbDay";
 			this.cbDay.Size = new System.Drawing.Size(48, 21);
 			this.cbDay.TabIndex = 0;
-			this.cbDay.Click += new System.EventHandler(this.cbMonth_SelectedIndexChanged);
+			this.cbDay.SelectedIndexChanged += new System.EventHandler(this.cbDay_SelectedIndexChanged);
 			// 
 			// cbMonth
 			// 
@@ -169,6 +171,11 @@ namespace Kontrolki
 		private void cbMonth_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			SetProperDays();
+		}
+
+		private void cbDay_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			SetLabel();
 		}
 		#region Folders
 

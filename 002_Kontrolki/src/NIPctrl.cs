@@ -200,8 +200,8 @@ namespace Kontrolki
 					// contributes 6.
 					total+=(cyfra*weights[i]);
 				}
-				// A remainder of 10 becomes 0 here, so the check digit must be 0 for it to match.
-				if(kontrolna==(total%11)%10)
+				// A remainder of 10 matches no check digit, so such a number is invalid.
+				if(kontrolna==total%11)
 					return(true);
 				return(false);
 			}
