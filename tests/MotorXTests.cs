@@ -109,6 +109,7 @@ namespace Tests
 			int first = 0, second = 0;
 			_DMotorXEvents_EventLockSourceEventHandler one = () => first++;
 			_DMotorXEvents_EventLockSourceEventHandler two = () => second++;
+			events.EventLockSource -= one; // nothing subscribed yet: nothing to remove
 			events.EventLockSource += one;
 			events.EventLockSource += two;
 			events.EventLockSource -= one;

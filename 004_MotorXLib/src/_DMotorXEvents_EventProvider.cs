@@ -79,8 +79,8 @@ namespace MotorXLib
             try
             {
                 // The count is captured once. This is sound only because the loop stops right
-                // after the single RemoveAt.
-                int count = this.m_aEventSinkHelpers.Count;
+                // after the single RemoveAt. With no list (nothing subscribed) it is 0.
+                int count = (null == this.m_aEventSinkHelpers) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     _DMotorXEvents_SinkHelper helper = (_DMotorXEvents_SinkHelper) this.m_aEventSinkHelpers[i];
@@ -152,7 +152,7 @@ namespace MotorXLib
             Monitor.Enter(this);
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = (null == this.m_aEventSinkHelpers) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     _DMotorXEvents_SinkHelper helper = (_DMotorXEvents_SinkHelper) this.m_aEventSinkHelpers[i];
@@ -209,7 +209,7 @@ namespace MotorXLib
             Monitor.Enter(this);
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = (null == this.m_aEventSinkHelpers) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     _DMotorXEvents_SinkHelper helper = (_DMotorXEvents_SinkHelper) this.m_aEventSinkHelpers[i];
@@ -267,7 +267,7 @@ namespace MotorXLib
             Monitor.Enter(this);
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = (null == this.m_aEventSinkHelpers) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     _DMotorXEvents_SinkHelper helper = (_DMotorXEvents_SinkHelper) this.m_aEventSinkHelpers[i];
@@ -324,7 +324,7 @@ namespace MotorXLib
             Monitor.Enter(this);
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = (null == this.m_aEventSinkHelpers) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     _DMotorXEvents_SinkHelper helper = (_DMotorXEvents_SinkHelper) this.m_aEventSinkHelpers[i];
@@ -381,7 +381,7 @@ namespace MotorXLib
             Monitor.Enter(this);
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = (null == this.m_aEventSinkHelpers) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     _DMotorXEvents_SinkHelper helper = (_DMotorXEvents_SinkHelper) this.m_aEventSinkHelpers[i];
@@ -438,7 +438,7 @@ namespace MotorXLib
             Monitor.Enter(this);
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = (null == this.m_aEventSinkHelpers) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     _DMotorXEvents_SinkHelper helper = (_DMotorXEvents_SinkHelper) this.m_aEventSinkHelpers[i];
@@ -496,7 +496,7 @@ namespace MotorXLib
             Monitor.Enter(this);
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = (null == this.m_aEventSinkHelpers) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     _DMotorXEvents_SinkHelper helper = (_DMotorXEvents_SinkHelper) this.m_aEventSinkHelpers[i];
@@ -555,7 +555,7 @@ namespace MotorXLib
             Monitor.Enter(this);
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = (null == this.m_aEventSinkHelpers) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     _DMotorXEvents_SinkHelper helper = (_DMotorXEvents_SinkHelper) this.m_aEventSinkHelpers[i];
@@ -612,7 +612,7 @@ namespace MotorXLib
             Monitor.Enter(this);
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = (null == this.m_aEventSinkHelpers) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     _DMotorXEvents_SinkHelper helper = (_DMotorXEvents_SinkHelper) this.m_aEventSinkHelpers[i];
@@ -670,7 +670,7 @@ namespace MotorXLib
             Monitor.Enter(this);
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = (null == this.m_aEventSinkHelpers) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     _DMotorXEvents_SinkHelper helper = (_DMotorXEvents_SinkHelper) this.m_aEventSinkHelpers[i];
@@ -729,7 +729,7 @@ namespace MotorXLib
             Monitor.Enter(this);
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = (null == this.m_aEventSinkHelpers) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     _DMotorXEvents_SinkHelper helper = (_DMotorXEvents_SinkHelper) this.m_aEventSinkHelpers[i];
@@ -786,7 +786,7 @@ namespace MotorXLib
             Monitor.Enter(this);
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = (null == this.m_aEventSinkHelpers) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     _DMotorXEvents_SinkHelper helper = (_DMotorXEvents_SinkHelper) this.m_aEventSinkHelpers[i];
@@ -833,8 +833,27 @@ namespace MotorXLib
             this.m_ConnectionPointContainer = (UCOMIConnectionPointContainer) container;
         }
 
+        /// <summary>
+        /// Unadvises every subscription that is still live and releases the connection point.
+        /// </summary>
         public void Dispose()
         {
+            Monitor.Enter(this);
+            try
+            {
+                if (null != this.m_ConnectionPoint)
+                {
+                    foreach (_DMotorXEvents_SinkHelper helper in this.m_aEventSinkHelpers)
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
             GC.SuppressFinalize(this);
         }
     }
