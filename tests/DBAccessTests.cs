@@ -12,7 +12,7 @@ namespace Tests
 {
 	/// <summary>
 	/// Needs PostgreSQL with the login role dbaccess (password dbaccess), the database dbaccess with
-	/// 001_DBAccess/schema.sql and the empty database dbaccess_empty, as .ci/run makes them.
+	/// DBAccess/schema.sql and the empty database dbaccess_empty, as .ci/run makes them.
 	/// </summary>
 	public class DBAccessTests
 	{
