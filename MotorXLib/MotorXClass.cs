@@ -6,10 +6,10 @@ namespace MotorXLib {
 	/// <summary>
 	/// Runtime-callable wrapper for a COM coclass: instances are created through COM by this GUID,
 	/// so the class must be registered on the machine, and every member forwards to the native
-	/// object. TypeLibType 0x0022 marks it as creatable (0x02) and as a control (0x20).
+	/// object. TypeLibType marks it as creatable and as a control.
 	/// </summary>
-	[ComImport, Guid("2C31DE6C-67F2-4948-8803-B238E1DB54AE"), TypeLibType(0x0022)]
-	[ClassInterface((short)0), ComSourceInterfaces("MotorXLib._DMotorXEvents\0\0")]
+	[ComImport, Guid("2C31DE6C-67F2-4948-8803-B238E1DB54AE"), TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
+	[ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("MotorXLib._DMotorXEvents\0\0")]
 	public class MotorXClass : _DMotorX, MotorX, _DMotorXEvents_Event {
 		/// <summary>
 		/// PreserveSig means no HRESULT is turned into an exception: native failures come back only

@@ -4,14 +4,13 @@ using System.Runtime.InteropServices;
 namespace MotorXLib
 {
     /// <summary>
-    /// Dispatch-only COM interface for the wizard control. TypeLibType 4096 marks it dispatchable
-    /// and InterfaceType 2 means calls go through IDispatch by DispId, so each DispId must match
-    /// the control's type library; renaming a method is harmless but changing a DispId breaks the
-    /// call.
+    /// Dispatch-only COM interface for the wizard control. It is marked dispatchable and calls go
+    /// through IDispatch by DispId, so each DispId must match the control's type library; renaming
+    /// a method is harmless but changing a DispId breaks the call.
     /// </summary>
-    [TypeLibType(4096)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [Guid("796516BB-54CA-424E-B3DB-41BC41965AF2")]
-    [InterfaceType(2)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [ComImport]
     public interface _DMotorX
     {
