@@ -311,13 +311,11 @@ namespace DBAccess
                 }
                 else
                 {
-                    Logowanie lw = null;
-                    lw = new Logowanie();
+                    Logowanie lw = new Logowanie();
 
                     lw.textBox1.Text = llogin;
 
-                    DialogResult dr;
-                    dr = lw.ShowDialog();
+                    DialogResult dr = lw.ShowDialog();
 
                     if (dr == DialogResult.OK)
                     {

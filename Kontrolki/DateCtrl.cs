@@ -284,9 +284,7 @@ namespace Kontrolki
 		/// </summary>
 		private void Datectrl_Layout(object sender, System.Windows.Forms.LayoutEventArgs e)
 		{
-			int w,h;
-			w = this.Width - 2;
-			h = this.Height;
+			int w = this.Width - 2;
 			
 			if((w/5)>36)
 				cbDay.Width=w/5;
@@ -317,10 +315,9 @@ namespace Kontrolki
 			}
 			set 
 			{
-				string[] strTable=new string[2];
 				// Expects "day-month-year" with the month as a number, e.g. "5-3-1990", which is
 				// the same shape the getter returns; fewer than three parts throws.
-				strTable=value.Split(new char[1]{'-'});				
+				string[] strTable=value.Split(new char[1]{'-'});				
 				
 				// Setting a year that is not in the list leaves the previous selection in place.
 				cbYear.SelectedItem=strTable[2];

@@ -172,7 +172,7 @@ namespace Kontrolki
 		}
 		private static bool CheckForNumeric(char ch)
 		{
-			int key_int = (int)ch;
+			int key_int = ch;
 			// Accepts only the ASCII digits 0 to 9 (codes 48 to 57) plus backspace (code 8) so
 			// deletion still works.
 			if ((key_int < 48 || key_int > 57) && key_int!= 8) 
@@ -218,9 +218,7 @@ namespace Kontrolki
 		}
 		private void NIPctrl_Layout(object sender, System.Windows.Forms.LayoutEventArgs e)
 		{
-			int w,h;
-			w = this.Width - 6;
-			h = this.Height;
+			int w = this.Width - 6;
 			
 			// Widths split in the 3-3-2-2 ratio of the digit groups, leaving 6 pixels for the
 			// three 2-pixel gaps.

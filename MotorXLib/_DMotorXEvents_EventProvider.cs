@@ -36,7 +36,7 @@ namespace MotorXLib
             // A failing HRESULT from the container comes back as an exception. Because Init runs
             // inside the caller's try block, the lock is still released when this happens.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out pConnectionPoint);
-            this.m_ConnectionPoint = (UCOMIConnectionPoint) pConnectionPoint;
+            this.m_ConnectionPoint = pConnectionPoint;
             // A fresh list is created each time the connection point is acquired, because the
             // remove methods null both fields together.
             this.m_aEventSinkHelpers = new ArrayList();
