@@ -35,120 +35,120 @@ namespace MotorXLib
             // between the null check and the call cannot cause a NullReferenceException. The call
             // then uses the snapshot, so a handler removed in that window may still run once.
             // Every event method below follows this same pattern.
-            _DMotorXEvents_EventFocusRequestEventHandler m_EventFocusRequestDelegate = this.m_EventFocusRequestDelegate;
-            if (m_EventFocusRequestDelegate != null)
+            _DMotorXEvents_EventFocusRequestEventHandler handler = this.m_EventFocusRequestDelegate;
+            if (handler != null)
             {
-                m_EventFocusRequestDelegate(a, b, c);
+                handler(a, b, c);
                 return;
             }
         }
         
         public void EventPocketVarChanged(string a, string b, string c, string d)
         {
-            _DMotorXEvents_EventPocketVarChangedEventHandler m_EventPocketVarChangedDelegate = this.m_EventPocketVarChangedDelegate;
-            if (m_EventPocketVarChangedDelegate != null)
+            _DMotorXEvents_EventPocketVarChangedEventHandler handler = this.m_EventPocketVarChangedDelegate;
+            if (handler != null)
             {
-                m_EventPocketVarChangedDelegate(a, b, c, d);
+                handler(a, b, c, d);
                 return;
             }
         }
         
         public void EventErrorInfo(string a, string b, string c, string d, string e, string f, string g, string h)
         {
-            _DMotorXEvents_EventErrorInfoEventHandler m_EventErrorInfoDelegate = this.m_EventErrorInfoDelegate;
-            if (m_EventErrorInfoDelegate != null)
+            _DMotorXEvents_EventErrorInfoEventHandler handler = this.m_EventErrorInfoDelegate;
+            if (handler != null)
             {
-                m_EventErrorInfoDelegate(a, b, c, d, e, f, g, h);
+                handler(a, b, c, d, e, f, g, h);
                 return;
             }
         }
         
         public void EventGetFromSource(string a, string b, string c, string d)
         {
-            _DMotorXEvents_EventGetFromSourceEventHandler m_EventGetFromSourceDelegate = this.m_EventGetFromSourceDelegate;
-            if (m_EventGetFromSourceDelegate != null)
+            _DMotorXEvents_EventGetFromSourceEventHandler handler = this.m_EventGetFromSourceDelegate;
+            if (handler != null)
             {
-                m_EventGetFromSourceDelegate(a, b, c, d);
+                handler(a, b, c, d);
                 return;
             }
         }
         
         public void EventLockSource()
         {
-            _DMotorXEvents_EventLockSourceEventHandler m_EventLockSourceDelegate = this.m_EventLockSourceDelegate;
-            if (m_EventLockSourceDelegate != null)
+            _DMotorXEvents_EventLockSourceEventHandler handler = this.m_EventLockSourceDelegate;
+            if (handler != null)
             {
-                m_EventLockSourceDelegate();
+                handler();
                 return;
             }
         }
         
         public void EventSetSource(string a, string b, string c, string d, string e, string f, string g, string h)
         {
-            _DMotorXEvents_EventSetSourceEventHandler m_EventSetSourceDelegate = this.m_EventSetSourceDelegate;
-            if (m_EventSetSourceDelegate != null)
+            _DMotorXEvents_EventSetSourceEventHandler handler = this.m_EventSetSourceDelegate;
+            if (handler != null)
             {
-                m_EventSetSourceDelegate(a, b, c, d, e, f, g, h);
+                handler(a, b, c, d, e, f, g, h);
                 return;
             }
         }
         
         public void EventImport(string a, string b, string c, string d, string e, string f, string g, string h, string i, string j)
         {
-            _DMotorXEvents_EventImportEventHandler m_EventImportDelegate = this.m_EventImportDelegate;
-            if (m_EventImportDelegate != null)
+            _DMotorXEvents_EventImportEventHandler handler = this.m_EventImportDelegate;
+            if (handler != null)
             {
-                m_EventImportDelegate(a, b, c, d, e, f, g, h, i, j);
+                handler(a, b, c, d, e, f, g, h, i, j);
                 return;
             }
         }
         
         public void EventDBImportPfronMCPO(string a)
         {
-            _DMotorXEvents_EventDBImportPfronMCPOEventHandler m_EventDBImportPfronMCPODelegate = this.m_EventDBImportPfronMCPODelegate;
-            if (m_EventDBImportPfronMCPODelegate != null)
+            _DMotorXEvents_EventDBImportPfronMCPOEventHandler handler = this.m_EventDBImportPfronMCPODelegate;
+            if (handler != null)
             {
-                m_EventDBImportPfronMCPODelegate(a);
+                handler(a);
                 return;
             }
         }
         
         public void EventDBImportSumPfronMOBO(string a)
         {
-            _DMotorXEvents_EventDBImportSumPfronMOBOEventHandler m_EventDBImportSumPfronMOBODelegate = this.m_EventDBImportSumPfronMOBODelegate;
-            if (m_EventDBImportSumPfronMOBODelegate != null)
+            _DMotorXEvents_EventDBImportSumPfronMOBOEventHandler handler = this.m_EventDBImportSumPfronMOBODelegate;
+            if (handler != null)
             {
-                m_EventDBImportSumPfronMOBODelegate(a);
+                handler(a);
                 return;
             }
         }
         
         public void EventGetExVar(string a)
         {
-            _DMotorXEvents_EventGetExVarEventHandler m_EventGetExVarDelegate = this.m_EventGetExVarDelegate;
-            if (m_EventGetExVarDelegate != null)
+            _DMotorXEvents_EventGetExVarEventHandler handler = this.m_EventGetExVarDelegate;
+            if (handler != null)
             {
-                m_EventGetExVarDelegate(a);
+                handler(a);
                 return;
             }
         }
         
         public void EventDBImportVAT7MCPO(string a)
         {
-            _DMotorXEvents_EventDBImportVAT7MCPOEventHandler m_EventDBImportVAT7MCPODelegate = this.m_EventDBImportVAT7MCPODelegate;
-            if (m_EventDBImportVAT7MCPODelegate != null)
+            _DMotorXEvents_EventDBImportVAT7MCPOEventHandler handler = this.m_EventDBImportVAT7MCPODelegate;
+            if (handler != null)
             {
-                m_EventDBImportVAT7MCPODelegate(a);
+                handler(a);
                 return;
             }
         }
         
         public void EventDBImportSumVAT7MOPO(string a)
         {
-            _DMotorXEvents_EventDBImportSumVAT7MOPOEventHandler m_EventDBImportSumVAT7MOPODelegate = this.m_EventDBImportSumVAT7MOPODelegate;
-            if (m_EventDBImportSumVAT7MOPODelegate != null)
+            _DMotorXEvents_EventDBImportSumVAT7MOPOEventHandler handler = this.m_EventDBImportSumVAT7MOPODelegate;
+            if (handler != null)
             {
-                m_EventDBImportSumVAT7MOPODelegate(a);
+                handler(a);
                 return;
             }
         }
@@ -160,14 +160,14 @@ namespace MotorXLib
         /// </summary>
         public int EventCyrorex(ref sbyte a)
         {
-            _DMotorXEvents_EventCyrorexEventHandler m_EventCyrorexDelegate = this.m_EventCyrorexDelegate;
-            if (m_EventCyrorexDelegate == null)
+            _DMotorXEvents_EventCyrorexEventHandler handler = this.m_EventCyrorexDelegate;
+            if (handler == null)
             {
                 return 0;
             }
             // If several handlers are combined into this delegate, all of them run in order, and
             // only the last one's return value reaches the engine.
-            return m_EventCyrorexDelegate(ref a);
+            return handler(ref a);
         }
 
         /// <summary>
