@@ -363,10 +363,10 @@ namespace DBAccess
 
                     connbox.labelOpis.Text = "Sprawdzanie dostępu";
                 }
-                catch (SqlException sex3)
+                catch (SqlException sex)
                 {
-                    HandleException(sex3);
-                    err = sex3.Number;
+                    HandleException(sex);
+                    err = sex.Number;
                 }
                 connbox.progressBarPostep.Value = connbox.progressBarPostep.Maximum;
                 connbox.Hide();

@@ -86,7 +86,7 @@ namespace Kontrolki
 			cb.Width = this.Width;
 		}
 
-		#region Propertes
+		#region Properties
 		/// <summary>
 		/// wartość ReadOnly
 		/// </summary>

@@ -177,7 +177,7 @@ namespace Kontrolki
 		{
 			SetLabel();
 		}
-		#region Folders
+		#region Properties
 
 		/// <summary>
 		/// Pobiera lub ustawia dzień.

@@ -140,12 +140,12 @@ namespace Kontrolki
 
 		public string GetNIP(bool kreski)
 		{
-			string old="";
-			if(kreski) old="-";
+			string separator="";
+			if(kreski) separator="-";
 			
 			// Joins the four boxes in display order; with separators a full entry gives a
 			// 13-character string, e.g. "123-456-78-90".
-			return(tbNip1.Text + old + tbNip2.Text + old + tbNip3.Text + old + tbNip4.Text);
+			return(tbNip1.Text + separator + tbNip2.Text + separator + tbNip3.Text + separator + tbNip4.Text);
 			
 		}
 
