@@ -278,7 +278,7 @@ namespace DBAccess
             finally
             {
                 tSqlServer = null;
-                connbox.progressBarPostep.Value = 100;
+                connbox.progressBarPostep.Value = connbox.progressBarPostep.Maximum;
                 connbox.Dispose();
             }
             return true;

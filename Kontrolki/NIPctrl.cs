@@ -249,19 +249,19 @@ namespace Kontrolki
 		{
 			// Focus moves on once a box reaches its MaxLength, so typing runs through all four
 			// boxes in turn.
-			if(tbNip1.Text.Length>=3)
+			if(tbNip1.Text.Length>=tbNip1.MaxLength)
 				tbNip2.Focus();
 		}
 
 		private void tbNip2_TextChanged(object sender, System.EventArgs e)
 		{
-			if(tbNip2.Text.Length>=3)
+			if(tbNip2.Text.Length>=tbNip2.MaxLength)
 				tbNip3.Focus(); 
 		}
 
 		private void tbNip3_TextChanged(object sender, System.EventArgs e)
 		{
-			if(tbNip3.Text.Length>=2)
+			if(tbNip3.Text.Length>=tbNip3.MaxLength)
 				tbNip4.Focus();
 		}
 
